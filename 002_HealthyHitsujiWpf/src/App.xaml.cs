@@ -1,0 +1,11 @@
+using System.Windows;
+
+namespace HealthyHitsujiWpf
+{
+    /// <summary>
+    /// App.xaml ® ╬ ╔ ₧ ╞ ┌ ² ─ ¬ ╬
+    /// </summary>
+    public partial class App : System.Windows.Application
+    {
+    }
+}

@@ -1,0 +1,34 @@
+using HealthyHitsujiWpf.Command;
+
+namespace HealthyHitsujiWpf.Model.Content
+{
+	public class UiModelFactry
+	{
+		public static SelectedDateModel createSelectedDateModel()
+		{
+			SelectedDateModel selectedDateModel = new SelectedDateModel();
+			// The command's constructor attaches itself to the model, so the local is not needed
+			// after this line.
+			MethodTemplateCommand command = new MethodTemplateCommand( selectedDateModel );
+			return selectedDateModel;
+		}
+		
+		public static DateContentsModel createDateContentsModel()
+		{
+			DateContentsModel dateContentsModel = new DateContentsModel();
+			EventTemplateCommand command = new EventTemplateCommand( dateContentsModel );
+			return dateContentsModel;
+		}
+		
+		/// <summary>
+		/// Unlike createDateContentsModel, this attaches a method command, not an event command,
+		/// for rows held in a month's data.
+		/// </summary>
+		public static DateContentsModel createDateContentsModelAsMonthDataMember()
+		{
+			DateContentsModel dateContentsModel = new DateContentsModel();
+			MethodTemplateCommand command = new MethodTemplateCommand( dateContentsModel );
+			return dateContentsModel;
+		}
+	}
+}

@@ -1,0 +1,62 @@
+using System.Data;
+using HealthyHitsujiWpf.Model.Content;
+using HealthyHitsujiWpf.Model.DataBase;
+
+namespace HealthyHitsujiWpf.Model.OutPutFileSetterModel {
+    /// <summary>
+    /// Exports every stored field of a day, in the same order as the month data file.
+    /// </summary>
+    public class MonthDataAllSetterModel : _IOutPutCsvFileSetterModel{
+        public System.Action<DataTable> buildColumnSelectionDelegate() {
+            return delegate( DataTable table )  {
+                // Order here sets the CSV column order: meal calories, then balance checks, then
+                // burn, steps, height, weight, memo.
+                table.Columns.Add( new DataColumn( MonthDataBaseColumnModel.am_ ) );
+                table.Columns.Add( new DataColumn( MonthDataBaseColumnModel.noon_ ) );
+                table.Columns.Add( new DataColumn( MonthDataBaseColumnModel.pm_ ) );
+                table.Columns.Add( new DataColumn( MonthDataBaseColumnModel.other_ ) );
+                
+                // Balance checks follow the four meal calorie columns.
+                table.Columns.Add( new DataColumn( MonthDataBaseColumnModel.balGrain_ ) );
+                table.Columns.Add( new DataColumn( MonthDataBaseColumnModel.balMeat_ ) );
+                table.Columns.Add( new DataColumn( MonthDataBaseColumnModel.balSeafood_ ) );
+                table.Columns.Add( new DataColumn( MonthDataBaseColumnModel.balVegetable_ ) );
+                table.Columns.Add( new DataColumn( MonthDataBaseColumnModel.balFruit_ ) );
+                table.Columns.Add( new DataColumn( MonthDataBaseColumnModel.balDairy_ ) );
+                
+                // Burned calories, steps, height, weight and memo come last.
+                table.Columns.Add( new DataColumn( MonthDataBaseColumnModel.burn_ ) );
+                table.Columns.Add( new DataColumn( MonthDataBaseColumnModel.walk_ ) );
+                table.Columns.Add( new DataColumn( MonthDataBaseColumnModel.cm_ ) );
+                table.Columns.Add( new DataColumn( MonthDataBaseColumnModel.kg_ ) );
+                table.Columns.Add( new DataColumn( MonthDataBaseColumnModel.memo_ ) );
+            };
+        }
+
+        /// <summary>
+        /// Every column added by the column delegate must be assigned here by the same name, or
+        /// that CSV cell stays empty.
+        /// </summary>
+        public System.Action<DataRow, _IContentModel> buildFieldSelectionDelegate() {
+            return delegate( DataRow row, _IContentModel model )  {
+                // Throws InvalidCastException if the model is not a DateContentsModel.
+                DateContentsModel dClone = ( DateContentsModel )model;
+                row[MonthDataBaseColumnModel.am_]           = dClone.calAm;
+                row[MonthDataBaseColumnModel.noon_]         = dClone.calNoon;
+                row[MonthDataBaseColumnModel.pm_]           = dClone.calPm;
+                row[MonthDataBaseColumnModel.other_]        = dClone.calOther;
+                row[MonthDataBaseColumnModel.balGrain_]     = dClone.balanceGrain;
+                row[MonthDataBaseColumnModel.balMeat_]      = dClone.balanceMeat;
+                row[MonthDataBaseColumnModel.balSeafood_]   = dClone.balanceSeafood;
+                row[MonthDataBaseColumnModel.balVegetable_] = dClone.balanceVegetable;
+                row[MonthDataBaseColumnModel.balFruit_]     = dClone.balanceFruit;
+                row[MonthDataBaseColumnModel.balDairy_]     = dClone.balanceDairy;
+                row[MonthDataBaseColumnModel.burn_]         = dClone.calBurn;
+                row[MonthDataBaseColumnModel.walk_]         = dClone.walkCount;
+                row[MonthDataBaseColumnModel.cm_]           = dClone.heightCm;
+                row[MonthDataBaseColumnModel.kg_]           = dClone.weightKg;
+                row[MonthDataBaseColumnModel.memo_]         = dClone.memo;
+            };
+        }
+    }
+}
