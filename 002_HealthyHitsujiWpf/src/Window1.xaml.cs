@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using Hitsuji.Calendar;
 using HealthyHitsujiWpf.Model.View;
 using HealthyHitsujiWpf.Model;
 

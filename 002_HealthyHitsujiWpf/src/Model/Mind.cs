@@ -1,4 +1,3 @@
-using Hitsuji.Calendar;
 using HealthyHitsujiWpf.Model.View;
 
 namespace HealthyHitsujiWpf.Model

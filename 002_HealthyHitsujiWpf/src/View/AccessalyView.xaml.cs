@@ -1,8 +1,6 @@
 using System.Data.SqlClient;
 using System.Windows;
 using System.Windows.Controls;
-using HealthyHitsujiWpf.Argument;
-using ConstName = HealthyHitsujiWpf.Argument.ConstName.CNView.CNView_Undersocket;
 using HealthyHitsujiWpf.Model;
 
 namespace HealthyHitsujiWpf.View

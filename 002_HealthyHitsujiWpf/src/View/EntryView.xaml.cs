@@ -1,11 +1,8 @@
-using Microsoft.Windows.Controls;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 
-using Hitsuji.Calendar;
-using Hitsuji.NewCalendar;
 using System.Windows.Markup;
 
 

@@ -1,6 +1,4 @@
-using RenviNix.Utils.DataBase;
 using System.Windows;
-using RenviNix.Utils.Xml;
 using HealthyHitsujiWpf.Model.DataBase;
 using HealthyHitsujiWpf.ObserverPattern.Observer;
 using RenviNix.ObserverPattern.Subject;

@@ -1,7 +1,4 @@
 using System.Data;
-using RenviNix.Utils.System;
-using RenviNix.Utils.Collection;
-using RenviNix.FileCrypt;
 using HealthyHitsujiWpf.Model.Content;
 
 namespace HealthyHitsujiWpf.Model.DataBase {

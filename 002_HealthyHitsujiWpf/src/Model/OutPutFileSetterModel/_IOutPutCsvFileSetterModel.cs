@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Controls;
 
 using RenviNix.Utils.Data;
-using RenviNix.Utils.File_Directory;
 using HealthyHitsujiWpf.Model.Dao.Xml;
 using HealthyHitsujiWpf.Model.DataBase;
 using HealthyHitsujiWpf.Model.Content;

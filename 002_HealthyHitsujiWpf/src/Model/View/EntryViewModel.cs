@@ -11,11 +11,10 @@ using RenviNix.ObserverPattern.Subject;
 using HealthyHitsujiWpf.ObserverPattern.Subject;
 using RenviNix.ObserverPattern.Observer;
 using HealthyHitsujiWpf.Model.DataBase;
-using RenviNix.Utils.DataBase;
 
 namespace HealthyHitsujiWpf.Model.View
 {
-    public class RootViewModel : _AViewModel
+    public partial class RootViewModel : _AViewModel
     {
 
         /// <summary>

@@ -30,7 +30,7 @@ namespace HealthyHitsujiWpf.Model.View
         //------------------------------------------------
         public OutPutViewModel()
         {
-
+            OnClickedOutPutMonthDataAsCsvCommand = new DirectEventCommand(canOutPutMonthDataAsCsv, executeOutPutMonthDataAsCsv);
         }
 
         /// <summary>

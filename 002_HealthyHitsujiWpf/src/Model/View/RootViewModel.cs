@@ -1,4 +1,3 @@
-using Hitsuji.Calendar;
 
 namespace HealthyHitsujiWpf.Model.View
 {
@@ -6,7 +5,7 @@ namespace HealthyHitsujiWpf.Model.View
 	/// \class RootViewModel
     /// \note アプリ全体を制御するクラス。
 	/// </summary>
-	public class RootViewModel : _AViewModel
+	public partial class RootViewModel : _AViewModel
     {
         public RootViewModel()
         {

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Windows;
 
@@ -10,6 +11,16 @@ namespace HealthyHitsujiWpf.Model.View
 
         //ViewModel«÷«ĘÅaÅë¬Ź¬õÉ}«Ź«┌«¼«▒
         protected Dictionary<string, _AViewModel> viewModelMembers_ = null;
+
+        /// <summary>
+        /// Names that getViewModelMember is called with, each with the type of its view model.
+        /// </summary>
+        protected Dictionary<string, Type> viewModelMemberNames_ = new Dictionary<string, Type>();
+
+        public void AddViewModelMemberName(string viewModelClassName, Type viewModelType)
+        {
+            viewModelMemberNames_.Add(viewModelClassName, viewModelType);
+        }
 
         /// <summary>
         /// Looks up a child view model by its class name. Returns null when no child has that name;

@@ -4,8 +4,6 @@ using RenviNix.ObserverPattern.Observer;
 using RenviNix.ObserverPattern.Subject;
 using RenviNix.Utils.Data;
 using RenviNix.Utils.Date;
-using RenviNix.Utils.System;
-using RenviNix.FileCrypt;
 using HealthyHitsujiWpf.Model.Content;
 using HealthyHitsujiWpf.Model.DataBase;
 using HealthyHitsujiWpf.ObserverPattern.Subject;

@@ -3,9 +3,6 @@ using System.IO;
 using System.Text;
 using System.Threading;
 using RenviNix.Utils.Date;
-using RenviNix.Utils.System;
-using RenviNix.Utils.Collection;
-using RenviNix.FileCrypt;
 using HealthyHitsujiWpf.Model.Content;
 using HealthyHitsujiWpf.Model.DataBase;
 

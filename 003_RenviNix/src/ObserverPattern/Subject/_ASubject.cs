@@ -29,10 +29,12 @@ namespace RenviNix.ObserverPattern.Subject
                 throw new NullReferenceException();
             }
             _IObserver result = null;
-            // The name argument is not used; this returns the last entry enumerated.
             foreach(KeyValuePair<string,_IObserver> _item in observerDictionary)
             {
-                result = _item.Value;
+                if (_item.Key.Equals(observerClassName))
+                {
+                    result = _item.Value;
+                }
             }
             if (result == null)
             {

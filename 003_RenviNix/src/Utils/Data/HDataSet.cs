@@ -22,8 +22,7 @@ namespace RenviNix.Utils.Data
                 // Starts at 1, so an empty file still gets one column and no rows.
                 int maxColumnNum = 1;
                 List<string[]> datas = new List<string[]>();
-                // The encoding argument is not used when reading.
-                var lines = File.ReadAllLines(filePath);
+                var lines = File.ReadAllLines(filePath, Encoding.GetEncoding(encoding));
                 foreach (string line in lines)
                 {
                     // No quote handling: a separator inside a quoted field splits it.
@@ -100,21 +99,15 @@ namespace RenviNix.Utils.Data
             {
                 var dt = Tables[tableNameHavingData];
                 List<string> results = new List<string>();
+                if (columnsWrite)
+                {
+                    results.Add(string.Join(separator.ToString(), dt.Columns.Cast<DataColumn>().Select(column => column.ColumnName)));
+                }
                 foreach (DataRow row in Tables[tableNameHavingData].Rows)
                 {
-                    var itemArr = row.ItemArray;
-                    var sb = new StringBuilder();
-                    foreach (var item in itemArr)
-                    {
-                        // DBNull converts to an empty string here.
-                        sb.Append(item.ToString());
-                        // Every line ends with a trailing separator, so reading the file back adds
-                        // one extra empty column.
-                        sb.Append(separator);
-                    }
-                    results.Add(sb.ToString());
+                    // DBNull converts to an empty string here; the separator stands between fields.
+                    results.Add(string.Join(separator.ToString(), row.ItemArray));
                 }
-                // Column names are not written regardless of columnsWrite.
                 File.WriteAllLines(filePath, results.ToArray());
             }
             catch (Exception ex)

@@ -1,0 +1,9 @@
+namespace HealthyHitsujiWpf.View
+{
+    /// <summary>
+    /// Marks the views that Window1 hands a view model.
+    /// </summary>
+    public interface _IView
+    {
+    }
+}
