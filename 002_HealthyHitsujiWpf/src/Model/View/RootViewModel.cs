@@ -1,4 +1,3 @@
-
 namespace HealthyHitsujiWpf.Model.View
 {
 	/// <summary>
