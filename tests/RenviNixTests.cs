@@ -107,15 +107,17 @@ namespace HealthyHitsuji.Tests
         }
 
         [Fact]
-        public void prepareThreadUtilRunsTheActionOnceStarted()
+        public void prepareThreadUtilRunsTheActionOnceStartedInAnSta()
         {
             using (var ran = new ManualResetEvent(false))
             {
                 var prep = new PrepareThreadUtil();
-                prep.prepare("Thread-Test", () => ran.Set());
+                ApartmentState apartment = ApartmentState.Unknown;
+                prep.prepare("Thread-Test", () => { apartment = Thread.CurrentThread.GetApartmentState(); ran.Set(); });
                 Assert.False(ran.WaitOne(100));
                 prep.threadStart();
                 Assert.True(ran.WaitOne(5000));
+                Assert.Equal(ApartmentState.STA, apartment);
             }
         }
     }

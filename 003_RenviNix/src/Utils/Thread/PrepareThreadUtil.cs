@@ -24,6 +24,8 @@ namespace RenviNix.Utils.Thread
             myThread_.Name = threadName;
             // Background, so a still-running action does not keep the process alive at exit.
             myThread_.IsBackground = true;
+            // STA, so that the action may show a WPF dialog such as SaveFileDialog.
+            myThread_.SetApartmentState(ApartmentState.STA);
         }
         /// <summary>
         /// それぞれのスレッドが並行して動きます。
