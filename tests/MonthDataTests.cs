@@ -91,9 +91,15 @@ namespace HealthyHitsuji.Tests
                 Assert.Equal("61.5", month.getField(5).weightKg);
                 Assert.Equal("0", month.getField(5).calAm);
                 Assert.Equal("1900/03/31", month.getField(31).SelectedDateLabel);
+
+                // A month file that can't be written fails the save instead of passing as saved.
+                File.Delete(path);
+                Directory.CreateDirectory(path);
+                Assert.ThrowsAny<Exception>(() => saveDay(third));
             }
             finally
             {
+                if (Directory.Exists(path)) Directory.Delete(path);
                 File.Delete(path);
             }
         }

@@ -43,6 +43,7 @@ namespace HealthyHitsuji.Tests
         public void subjectNotifiesEachObserverAndFindsItByClassName()
         {
             var subject = new NotifyingSubject();
+            subject.doMyRole();
             var first = new FirstObserver();
             var second = new SecondObserver();
             subject.addObserver(first);

@@ -65,7 +65,7 @@ namespace HealthyHitsujiWpf.Model.View
             try
             {
                 // Throws ArgumentOutOfRangeException for an impossible date (for example, month 2
-                // with day 30). The catch then logs it and nothing is saved.
+                // with day 30). The catch then logs and shows it, and nothing is saved.
                 selectedDate.SelectedDate = new System.DateTime(DateContentsInfo.Year,
                                                                 DateContentsInfo.Month,
                                                                 DateContentsInfo.Day);
@@ -81,6 +81,7 @@ namespace HealthyHitsujiWpf.Model.View
             catch(Exception ex)
             {
                 Console.Write(ex.ToString());
+                MessageBox.Show("データを保存できませんでした。" + Environment.NewLine + ex.Message);
             }
             finally
             {

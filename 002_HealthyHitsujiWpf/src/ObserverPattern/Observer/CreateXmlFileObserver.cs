@@ -66,6 +66,7 @@ namespace HealthyHitsujiWpf.ObserverPattern.Observer {
                 writeDataSet = null;
             }catch( Exception e ) {
                 System.Console.Write( e.ToString() );
+                throw;
             }
         }
     }

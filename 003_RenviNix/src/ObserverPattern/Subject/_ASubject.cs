@@ -69,21 +69,20 @@ namespace RenviNix.ObserverPattern.Subject
         public void removeObserver(_IObserver observer)
         {
             // Removes whichever observer has the same type name, not necessarily this instance.
-            observerDictionary.Remove(observer.GetType().Name);
+            observerDictionary?.Remove(observer.GetType().Name);
         }
         /// <summary>
         /// 自分が持っているObserverに通知させます。
         /// </summary>
         public void notify(_ASubject subject)
         {
-            // Returns quietly when empty, but throws NullReferenceException if no observer was
-            // ever added.
-            if (!(observerDictionary.Count > 0)) { return;  }
+            // Returns quietly when empty or when no observer was ever added.
+            if (observerDictionary == null || !(observerDictionary.Count > 0)) { return;  }
             foreach (KeyValuePair<string, _IObserver> item in observerDictionary)
             {
-                // Passes this, not the subject argument; an observer that changes the
-                // registrations during this loop makes enumeration throw.
-                item.Value.doMyRole(this);
+                // An observer that changes the registrations during this loop makes enumeration
+                // throw.
+                item.Value.doMyRole(subject);
             }
 
         }

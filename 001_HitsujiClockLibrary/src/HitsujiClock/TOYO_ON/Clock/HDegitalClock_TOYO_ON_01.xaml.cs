@@ -12,6 +12,8 @@ namespace HitsujiClockLibrary.HitsujiClock.TOYO_ON.Clock
     /// </summary>
     public partial class HDegitalClock_K_ON_01 : UserControl
     {
+        private Thread clockThread_ = null;
+
         public HDegitalClock_K_ON_01()
         {
             InitializeComponent();
@@ -24,13 +26,17 @@ namespace HitsujiClockLibrary.HitsujiClock.TOYO_ON.Clock
             initImageSource();
 
             // Background thread, so the endless loop won't keep the process alive after windows
-            // close.
-            Thread th = new Thread(new ThreadStart(runTime))
+            // close. Started on the first load only; a later load keeps the same thread.
+            if (clockThread_ != null)
+            {
+                return;
+            }
+            clockThread_ = new Thread(new ThreadStart(runTime))
             {
                 IsBackground = true,
                 Name = "Thread-Clock"
             };
-            th.Start();
+            clockThread_.Start();
         }
 
         /// <summary>
