@@ -24,13 +24,13 @@ namespace HealthyHitsujiWpf.Model.OutPutFileSetterModel {
         public System.Action<DataRow, _IContentModel> buildFieldSelectionDelegate() {
             return delegate( DataRow row, _IContentModel model )  {
                 // The cast throws InvalidCastException if any other content model is passed.
-                DateContentsModel dClone = ( DateContentsModel )model;
-                row[MonthDataBaseColumnModel.balGrain_]     = dClone.balanceGrain;
-                row[MonthDataBaseColumnModel.balMeat_]      = dClone.balanceMeat;
-                row[MonthDataBaseColumnModel.balSeafood_]   = dClone.balanceSeafood;
-                row[MonthDataBaseColumnModel.balVegetable_] = dClone.balanceVegetable;
-                row[MonthDataBaseColumnModel.balFruit_]     = dClone.balanceFruit;
-                row[MonthDataBaseColumnModel.balDairy_]     = dClone.balanceDairy;
+                DateContentsModel dateModel = ( DateContentsModel )model;
+                row[MonthDataBaseColumnModel.balGrain_]     = dateModel.balanceGrain;
+                row[MonthDataBaseColumnModel.balMeat_]      = dateModel.balanceMeat;
+                row[MonthDataBaseColumnModel.balSeafood_]   = dateModel.balanceSeafood;
+                row[MonthDataBaseColumnModel.balVegetable_] = dateModel.balanceVegetable;
+                row[MonthDataBaseColumnModel.balFruit_]     = dateModel.balanceFruit;
+                row[MonthDataBaseColumnModel.balDairy_]     = dateModel.balanceDairy;
             };
         }
     }

@@ -25,12 +25,12 @@ namespace HealthyHitsujiWpf.Model.OutPutFileSetterModel {
         public System.Action<DataRow, _IContentModel> buildFieldSelectionDelegate() {
             return delegate( DataRow row, _IContentModel model )  {
                 // Throws InvalidCastException for other content models.
-                DateContentsModel dClone = ( DateContentsModel )model;
-                row[MonthDataBaseColumnModel.am_]    = dClone.calAm;
-                row[MonthDataBaseColumnModel.noon_]  = dClone.calNoon;
-                row[MonthDataBaseColumnModel.pm_]    = dClone.calPm;
-                row[MonthDataBaseColumnModel.other_] = dClone.calOther;
-                row[MonthDataBaseColumnModel.burn_]  = dClone.calBurn;
+                DateContentsModel dateModel = ( DateContentsModel )model;
+                row[MonthDataBaseColumnModel.am_]    = dateModel.calAm;
+                row[MonthDataBaseColumnModel.noon_]  = dateModel.calNoon;
+                row[MonthDataBaseColumnModel.pm_]    = dateModel.calPm;
+                row[MonthDataBaseColumnModel.other_] = dateModel.calOther;
+                row[MonthDataBaseColumnModel.burn_]  = dateModel.calBurn;
             };
         }
     }

@@ -40,22 +40,22 @@ namespace HealthyHitsujiWpf.Model.OutPutFileSetterModel {
         public System.Action<DataRow, _IContentModel> buildFieldSelectionDelegate() {
             return delegate( DataRow row, _IContentModel model )  {
                 // Throws InvalidCastException if the model is not a DateContentsModel.
-                DateContentsModel dClone = ( DateContentsModel )model;
-                row[MonthDataBaseColumnModel.am_]           = dClone.calAm;
-                row[MonthDataBaseColumnModel.noon_]         = dClone.calNoon;
-                row[MonthDataBaseColumnModel.pm_]           = dClone.calPm;
-                row[MonthDataBaseColumnModel.other_]        = dClone.calOther;
-                row[MonthDataBaseColumnModel.balGrain_]     = dClone.balanceGrain;
-                row[MonthDataBaseColumnModel.balMeat_]      = dClone.balanceMeat;
-                row[MonthDataBaseColumnModel.balSeafood_]   = dClone.balanceSeafood;
-                row[MonthDataBaseColumnModel.balVegetable_] = dClone.balanceVegetable;
-                row[MonthDataBaseColumnModel.balFruit_]     = dClone.balanceFruit;
-                row[MonthDataBaseColumnModel.balDairy_]     = dClone.balanceDairy;
-                row[MonthDataBaseColumnModel.burn_]         = dClone.calBurn;
-                row[MonthDataBaseColumnModel.walk_]         = dClone.walkCount;
-                row[MonthDataBaseColumnModel.cm_]           = dClone.heightCm;
-                row[MonthDataBaseColumnModel.kg_]           = dClone.weightKg;
-                row[MonthDataBaseColumnModel.memo_]         = dClone.memo;
+                DateContentsModel dateModel = ( DateContentsModel )model;
+                row[MonthDataBaseColumnModel.am_]           = dateModel.calAm;
+                row[MonthDataBaseColumnModel.noon_]         = dateModel.calNoon;
+                row[MonthDataBaseColumnModel.pm_]           = dateModel.calPm;
+                row[MonthDataBaseColumnModel.other_]        = dateModel.calOther;
+                row[MonthDataBaseColumnModel.balGrain_]     = dateModel.balanceGrain;
+                row[MonthDataBaseColumnModel.balMeat_]      = dateModel.balanceMeat;
+                row[MonthDataBaseColumnModel.balSeafood_]   = dateModel.balanceSeafood;
+                row[MonthDataBaseColumnModel.balVegetable_] = dateModel.balanceVegetable;
+                row[MonthDataBaseColumnModel.balFruit_]     = dateModel.balanceFruit;
+                row[MonthDataBaseColumnModel.balDairy_]     = dateModel.balanceDairy;
+                row[MonthDataBaseColumnModel.burn_]         = dateModel.calBurn;
+                row[MonthDataBaseColumnModel.walk_]         = dateModel.walkCount;
+                row[MonthDataBaseColumnModel.cm_]           = dateModel.heightCm;
+                row[MonthDataBaseColumnModel.kg_]           = dateModel.weightKg;
+                row[MonthDataBaseColumnModel.memo_]         = dateModel.memo;
             };
         }
     }

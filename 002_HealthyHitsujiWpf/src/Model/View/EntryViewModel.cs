@@ -44,8 +44,8 @@ namespace HealthyHitsujiWpf.Model.View
 
         public String id_ = null;
 
-        private DateContentsModel w;
-        public DateContentsModel DateContentsInfo { get => w; set => w = value; }
+        private DateContentsModel dateContentsInfo_;
+        public DateContentsModel DateContentsInfo { get => dateContentsInfo_; set => dateContentsInfo_ = value; }
 
         public EntryViewModel()
         {

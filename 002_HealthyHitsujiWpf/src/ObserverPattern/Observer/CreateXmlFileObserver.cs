@@ -21,7 +21,7 @@ namespace HealthyHitsujiWpf.ObserverPattern.Observer {
                 // next line throws into the catch below.
                 _AHitsujiSubject subject       = subj as GetSelectedMonthDataSubject;
                 SelectedDateModel select       = ( SelectedDateModel )subject.models[ "SelectedDateModel" ];
-                DateContentsModel ay           = ( DateContentsModel )subject.models[ "DateContentsModel" ];
+                DateContentsModel editedDay    = ( DateContentsModel )subject.models[ "DateContentsModel" ];
                 MonthContentsModel monthResult = ( MonthContentsModel )subject.models[ "MonthContentsModel" ];
 
                 HDataSet writeDataSet = new HDataSet();
@@ -34,7 +34,7 @@ namespace HealthyHitsujiWpf.ObserverPattern.Observer {
                     // The selected day is written from the edited model rather than the month
                     // snapshot, so unsaved edits reach the file.
                     if( i == select.SelectedDate.Day ) {
-                        currentDateContents = ay;
+                        currentDateContents = editedDay;
                     }else {
                         currentDateContents = monthResult.getField( i );
                     }

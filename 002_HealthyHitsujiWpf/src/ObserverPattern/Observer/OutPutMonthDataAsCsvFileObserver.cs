@@ -26,7 +26,7 @@ namespace HealthyHitsujiWpf.ObserverPattern.Observer {
         /// Both selection delegates must be set before this runs, or Invoke throws
         /// NullReferenceException once a file is chosen.
         /// </summary>
-        public void doMyRole( _ASubject _ASubject ) {
+        public void doMyRole( _ASubject subj ) {
             // Saved so the working directory can be restored after the dialog.
             string currentDir = Directory.GetCurrentDirectory();
 
@@ -41,7 +41,7 @@ namespace HealthyHitsujiWpf.ObserverPattern.Observer {
                 string fullCsvPath = saveFileDialog.FileName;
                 // The subject must carry "SelectedDateModel" and "MonthContentsModel"; a missing
                 // key throws KeyNotFoundException.
-                GetSelectedMonthDataSubject subject = ( GetSelectedMonthDataSubject )_ASubject;
+                GetSelectedMonthDataSubject subject = ( GetSelectedMonthDataSubject )subj;
                 SelectedDateModel selectedDateModel = ( SelectedDateModel )subject.models[ "SelectedDateModel" ];
                 MonthContentsModel monthContentsModel = ( MonthContentsModel )subject.models[ "MonthContentsModel" ];
                 int selectedYear = selectedDateModel.SelectedDate.Year;
@@ -59,10 +59,10 @@ namespace HealthyHitsujiWpf.ObserverPattern.Observer {
 
                 // Days are indexed from 1 to Count, so a 31-day month gives rows 1 to 31.
                 for( int i=1;i<=monthContentsModel.Count;i++ ) {
-                    DateContentsModel clone = monthContentsModel.getField( i );
+                    DateContentsModel dateContents = monthContentsModel.getField( i );
                     DataRow writeRow = writeTable.NewRow();
                     writeRow[ MonthDataBaseColumnModel.day_ ] = i.ToString();
-                    this.targetFieldSelectionDelegate_.Invoke( writeRow, clone );
+                    this.targetFieldSelectionDelegate_.Invoke( writeRow, dateContents );
                     writeTable.Rows.Add( writeRow );
                 }
                 // Comma separator; the overwrite prompt was already shown by the dialog.

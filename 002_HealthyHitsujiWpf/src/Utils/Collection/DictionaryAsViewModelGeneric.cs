@@ -5,14 +5,14 @@ using System.Collections.Generic;
 namespace HealthyHitsujiWpf.Utils.Collection
 {
     /// <summary>
-    /// String here is a type parameter, not System.String; any key type fits.
+    /// View models held by a key of any type.
     /// </summary>
-    public class DictionaryAsViewModelGeneric<String, T>
+    public class DictionaryAsViewModelGeneric<TKey, T>
         where T : _AViewModel
     {
-        private Dictionary<String, T> dictionary_ = new Dictionary<String, T>();
+        private Dictionary<TKey, T> dictionary_ = new Dictionary<TKey, T>();
 
-        public void addView(String key, T viewModel)
+        public void addView(TKey key, T viewModel)
         {
             dictionary_.Add(key, viewModel);
         }
@@ -21,14 +21,14 @@ namespace HealthyHitsujiWpf.Utils.Collection
         /// Returns null for an empty dictionary or an unknown name. Keys are unique, so the loop
         /// matches at most once.
         /// </summary>
-        public _AViewModel getViewModel(String viewModelName)
+        public _AViewModel getViewModel(TKey viewModelName)
         {
             if (dictionary_.Count == 0)
             {
                 return null;
             }
             _AViewModel refViewModel = null;
-            foreach (KeyValuePair<String, T> it in dictionary_)
+            foreach (KeyValuePair<TKey, T> it in dictionary_)
             {
                 if (it.Key.Equals(viewModelName))
                 {

@@ -11,6 +11,6 @@ namespace RenviNix.ObserverPattern.Observer
         /// <summary>
         /// Called once per notify with the notifying subject.
         /// </summary>
-        void doMyRole(_ASubject _ASubject);
+        void doMyRole(_ASubject subject);
     }
 }

@@ -26,12 +26,12 @@ namespace RenviNix.Utils.Data
                 foreach (string line in lines)
                 {
                     // No quote handling: a separator inside a quoted field splits it.
-                    var access_key_ent = line.Split(separator);
-                    if (maxColumnNum < access_key_ent.Length)
+                    var fields = line.Split(separator);
+                    if (maxColumnNum < fields.Length)
                     {
-                        maxColumnNum = access_key_ent.Length;
+                        maxColumnNum = fields.Length;
                     }
-                    datas.Add(access_key_ent);
+                    datas.Add(fields);
                 }
                 // Tables are named by their position, "0", "1", and so on, so each readCsv call
                 // adds a new table.
