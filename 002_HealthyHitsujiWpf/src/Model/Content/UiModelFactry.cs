@@ -7,16 +7,15 @@ namespace HealthyHitsujiWpf.Model.Content
 		public static SelectedDateModel createSelectedDateModel()
 		{
 			SelectedDateModel selectedDateModel = new SelectedDateModel();
-			// The command's constructor attaches itself to the model, so the local is not needed
-			// after this line.
-			MethodTemplateCommand command = new MethodTemplateCommand( selectedDateModel );
+			// The command's constructor attaches itself to the model.
+			new MethodTemplateCommand( selectedDateModel );
 			return selectedDateModel;
 		}
 		
 		public static DateContentsModel createDateContentsModel()
 		{
 			DateContentsModel dateContentsModel = new DateContentsModel();
-			EventTemplateCommand command = new EventTemplateCommand( dateContentsModel );
+			new EventTemplateCommand( dateContentsModel );
 			return dateContentsModel;
 		}
 		
@@ -27,7 +26,7 @@ namespace HealthyHitsujiWpf.Model.Content
 		public static DateContentsModel createDateContentsModelAsMonthDataMember()
 		{
 			DateContentsModel dateContentsModel = new DateContentsModel();
-			MethodTemplateCommand command = new MethodTemplateCommand( dateContentsModel );
+			new MethodTemplateCommand( dateContentsModel );
 			return dateContentsModel;
 		}
 	}

@@ -42,7 +42,6 @@ namespace HealthyHitsujiWpf.Model.View
            var calendarModel = (CalendarViewModel)parentVM_.getViewModelMember(typeof(CalendarViewModel).Name);
             var year = calendarModel.SelectedDateData.SelectedDate.Year;
             var month = calendarModel.SelectedDateData.SelectedDate.Month;
-            var day = calendarModel.SelectedDateData.SelectedDate.Day;
 
             var monthDataFilePath = MonthDataBaseFile.buildDataBaseFilePath(year, month);
             

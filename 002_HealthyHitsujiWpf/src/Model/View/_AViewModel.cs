@@ -28,7 +28,6 @@ namespace HealthyHitsujiWpf.Model.View
         /// </summary>
         public _AViewModel getViewModelMember(string viewModelClassName)
         {
-            _AViewModel viewModelMember = null;
             foreach (KeyValuePair<string, _AViewModel> viewModel in viewModelMembers_)
             {
                 if (viewModel.Key.Equals(viewModelClassName))
@@ -36,7 +35,7 @@ namespace HealthyHitsujiWpf.Model.View
                     return viewModel.Value;
                 }
             }
-            return viewModelMember;
+            return null;
         }
 
         /// <summary>

@@ -44,8 +44,6 @@ namespace HealthyHitsujiWpf.ObserverPattern.Observer {
                 GetSelectedMonthDataSubject subject = ( GetSelectedMonthDataSubject )subj;
                 SelectedDateModel selectedDateModel = ( SelectedDateModel )subject.models[ "SelectedDateModel" ];
                 MonthContentsModel monthContentsModel = ( MonthContentsModel )subject.models[ "MonthContentsModel" ];
-                int selectedYear = selectedDateModel.SelectedDate.Year;
-                int selectedMonth = selectedDateModel.SelectedDate.Month;
                 
                 HDataSet writeDataSet = new HDataSet();
                 DataTable writeTable = new DataTable();

@@ -15,14 +15,11 @@ namespace HealthyHitsujiWpf.ObserverPattern.Subject {
             try {
                 // Add throws ArgumentException if this key already exists, so each subject
                 // instance can run this once.
-                this.models.Add( "MonthContentsModel",(MonthContentsModel)new MonthContentsModel() );
+                this.models.Add( "MonthContentsModel",new MonthContentsModel() );
 
                 SelectedDateModel select = ( SelectedDateModel )this.models[ "SelectedDateModel" ];
                 int selectedYear         = select.SelectedDate.Year;
                 int selectedMonth        = select.SelectedDate.Month;
-                int selectedDay          = select.SelectedDate.Day;
-                // Days in the selected month, e.g. 29 for February 2012.
-                int dateCount            = HDateCountUtil.getDateCount( selectedYear, selectedMonth );
                 //既存のファイル情報を取得
                 if( !Directory.Exists( MonthDataBaseFile.getDirectoryPath_AsMonthData().ToString() ) ){
                     // The directory is created on first use before any month file is looked up.
